@@ -18,7 +18,7 @@ public class LODsimple : MonoBehaviour {
 		 
 	}
 
-	public virtual void FixedUpdtate () {
+	public virtual void FixedUpdate () {
 
 		// Squared distance avoids a square root, so it is compared with lodDistance squared: 400
 		// gives 160000.

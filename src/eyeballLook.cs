@@ -7,11 +7,11 @@ public class eyeballLook : MonoBehaviour
 	public Transform playerObject;
 	public virtual void  Start()
 	{
-		Transform player = GameObject.FindWithTag("Player").transform;
+		playerObject = GameObject.FindWithTag("Player").transform;
 	}
 	public virtual void  Update()
 	{
-		// Faces playerObject every frame, so that field must be assigned in the inspector.
+		// Faces the Player found at Start every frame.
 		transform.LookAt(playerObject);
 	}
 }

@@ -21,6 +21,9 @@ public class fadeIn : MonoBehaviour
     {
         // At the default 0.1 per frame, myAlpha reaches 1 after ten frames.
         myAlpha = myAlpha + this.fadeFactor;
+        Color color = this.GetComponent<Renderer>().material.color;
+        color.a = myAlpha;
+        this.GetComponent<Renderer>().material.color = color;
     }
 
 }

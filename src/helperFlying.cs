@@ -107,7 +107,7 @@ public class helperFlying : MonoBehaviour
 		// Touching the player only counts while the fairy is halted, and it resumes the search.
 		if (collision.gameObject.tag == "Player" && !isTimeToFindNextItem)
 		{
-			flyFoundItSpeechBubble.GetComponent<Renderer>().enabled = true;
+			flyFoundItSpeechBubble.GetComponent<Renderer>().enabled = false;
 			isTimeToFindNextItem = true;
 		}
 	}

@@ -18,11 +18,11 @@ public class howToPlayShow : MonoBehaviour
 
 	public virtual IEnumerator  Start()
 	{
-		// Static, so it counts Starts across scene loads; with the check below 2, only the first
-		// Start since launch shows the sign.
+		// Static, so it counts Starts across scene loads; only the first two Starts since launch
+		// show the sign.
 		showOnlyTwice += 1;
 		yield return new WaitForSeconds(waitForFairy);
-		if (showOnlyTwice < 2)
+		if (showOnlyTwice <= 2)
 		{
 			transform.parent = null;
 			this.GetComponent<Renderer>().enabled = true;

@@ -6,7 +6,7 @@ public class projectileDragonFlame : MonoBehaviour
 public Transform target;//target which dragonBall will aim at
 
 /// <summary>
-/// Set to 10 but not read by this class; movement has to come from elsewhere.
+/// Units per second that the flame flies forward.
 /// </summary>
 public float moveSpeed; //moveSpeed of dragonBall
 
@@ -26,6 +26,7 @@ moveSpeed = 10;
     public virtual void Update()//function to set dragonBall to aim at target gameobject and update rotation.
     {
         transform.LookAt (target);  
+        transform.Translate (Vector3.forward * moveSpeed * Time.deltaTime);
         }//Update method ends here.
 
     public virtual void Main()

@@ -16,9 +16,7 @@ public class rotateSlwlyTrgt : MonoBehaviour
     public virtual void Update()//function to set crab to point at player object at all times during update.
     {
         Vector3 targetPosition = targetObj.position;
-        // Flattening to y = 0 keeps the facing horizontal only when this object also sits at
-        // height 0; otherwise it tilts toward the ground plane.
-        targetPosition.y = 0;//locks the height so the model doesn't tilt when rotating.
+        targetPosition.y = transform.position.y;//locks the height so the model doesn't tilt when rotating.
         transform.LookAt(targetPosition);
 
     }//end of the method here

@@ -33,29 +33,25 @@ public class shoot : MonoBehaviour
     }//constructor parameters here.
 
     /// <summary>
-    /// While held, countSecondsFromStart is overwritten with the current Time.time each frame, so
-    /// on release it holds the game clock, not the hold length.
+    /// While held, countSecondsFromStart adds up the frame times, so on release it holds the hold
+    /// length.
     /// </summary>
     public virtual void Update()//on update using a mouse press makes a fireball.
     {
         if ( Input.GetMouseButton(0))
         {
-            countSecondsFromStart = Time.time;
+            countSecondsFromStart += Time.deltaTime;
         }
 
-        // Because the stored value is absolute time, this branch only fires during the first two
-        // seconds of play; later releases go to the phoenix branch.
         if ( Input.GetMouseButtonUp(0) && ( countSecondsFromStart <= 2 ))
         {
             FireRocket();
-            countSecondsFromStart = Time.time - countSecondsFromStart;
         }
-        // Not an else: FireRocket resets the counter to 0 first, so this check sees 0 or a small
-        // difference and a rocket release does not also launch a phoenix.
+        // Not an else: FireRocket resets the counter to 0 first, so a rocket release does not also
+        // launch a phoenix.
         if (Input.GetMouseButtonUp(0) && ( countSecondsFromStart >= 2 ))
         {
             FirePheonix();
-            countSecondsFromStart = Time.time - countSecondsFromStart;
         }
 
     }//method end here

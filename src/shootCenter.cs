@@ -26,10 +26,6 @@ public class shootCenter : MonoBehaviour
 
     }//constructor ends here.
 
-    /// <summary>
-    /// lastShot is never updated here, so after the first fireRate seconds the cooldown check
-    /// always passes.
-    /// </summary>
     public virtual void FirePheonix()
     {
 
@@ -37,8 +33,8 @@ public class shootCenter : MonoBehaviour
         {
             playMagicCastAnim(); //plays the magic anim when being casted
             Rigidbody ObjInstance = (Rigidbody)Instantiate(pheonix, transform.position, transform.rotation);
-            // Uses speed, not pheonixSpeed; both default to 10.
-            ObjInstance.velocity = transform.forward * speed;
+            ObjInstance.velocity = transform.forward * pheonixSpeed;
+            lastShot = Time.time;
             }
     }
     

@@ -1,0 +1,123 @@
+using UnityEngine;
+using Xunit;
+
+public class SpellTests : Level
+{
+	readonly GameObject hand, hands;
+	readonly Rigidbody rocket, pheonix;
+
+	public SpellTests()
+	{
+		hand = Make();
+		hand.transform.rotation = Quaternion.Euler(0, 90, 0);
+		hand.AddComponent<AudioSource>();
+		hands = Make();
+		hands.AddComponent<Animation>();
+		rocket = Prefab("projectileFire").AddComponent<Rigidbody>();
+		pheonix = Prefab("projectilePheonix").AddComponent<Rigidbody>();
+	}
+
+	static int Fireballs { get { return Count("projectileFire(Clone)"); } }
+	static int Phoenixes { get { return Count("projectilePheonix(Clone)"); } }
+
+	[Fact]
+	public void ShootCastsAFireballOnAClickAndThePhoenixOnATwoSecondHold()
+	{
+		shoot cast = hand.AddComponent<shoot>();
+		cast.rocket = rocket;
+		cast.pheonix = pheonix;
+		cast.animatedHands = hands;
+		Host.Run(3);
+		Click();
+		Assert.Equal(1, Fireballs);
+		Assert.Equal(10, GameObject.FindWithTag("projectileFire").GetComponent<Rigidbody>().velocity.x, 3);
+		Assert.Equal(4, hands.GetComponent<Animation>()["fire"].speed);
+		Assert.True(hands.GetComponent<Animation>().IsPlaying("idle"));
+		Host.Run(1);
+		Click(105);
+		Assert.Equal((1, 1), (Fireballs, Phoenixes));
+		Click();
+		Assert.Equal((2, 1), (Fireballs, Phoenixes));
+	}
+
+	[Fact]
+	public void ShootDShowsTheChargedPhoenixAtTwoAndCastsAFireballUnderHalf()
+	{
+		shootD cast = hand.AddComponent<shootD>();
+		cast.rocket = rocket;
+		cast.pheonix = pheonix;
+		cast.animatedHands = hands;
+		cast.pheonixStatic = Make();
+		cast.pheonixStatic.SetActive(false);
+		Input.SetMouseButton(true);
+		Host.Run(1.1f);
+		Assert.True(cast.pheonixStatic.activeSelf);
+		Input.SetMouseButton(false);
+		Host.Step(0.02f);
+		Assert.Equal((0, 1), (Fireballs, Phoenixes));
+		Assert.False(cast.pheonixStatic.activeSelf);
+		Host.Run(1);
+		Click();
+		Assert.Equal((1, 1), (Fireballs, Phoenixes));
+
+		// A release between 0.5 and 2 casts nothing, and the charge keeps building.
+		Host.Run(1);
+		Click(30);
+		Host.Run(0.5f);
+		Assert.Equal((1, 1), (Fireballs, Phoenixes));
+		Assert.InRange(cast.chargeTime, 1f, 1.2f);
+	}
+
+	[Fact]
+	public void FireRateHoldsBetweenCasts()
+	{
+		shoot click = hand.AddComponent<shoot>();
+		click.rocket = rocket;
+		click.animatedHands = hands;
+		Host.Run(1);
+		Click();
+		Click();
+		Assert.Equal(1, Fireballs);
+		Object.Destroy(click);
+
+		shootE release = hand.AddComponent<shootE>();
+		release.rocket = rocket;
+		release.animatedHands = hands;
+		release.chargeTime = 0;
+		Host.Run(1);
+		Click();
+		Input.PressButton("Button A");
+		Host.Step(0.02f);
+		Assert.Equal(2, Fireballs);
+		Host.Run(0.5f);
+		Input.PressButton("Button A");
+		Host.Step(0.02f);
+		Assert.Equal(3, Fireballs);
+		Object.Destroy(release);
+
+		shootCenter center = hand.AddComponent<shootCenter>();
+		center.pheonix = pheonix;
+		center.animatedHands = hands;
+		center.pheonixSpeed = 25;
+		Host.Run(1);
+		center.FirePheonix();
+		center.FirePheonix();
+		Assert.Equal(1, Phoenixes);
+		Assert.Equal(25, GameObject.FindWithTag("projectilePheonix").GetComponent<Rigidbody>().velocity.x, 3);
+		Host.Run(0.6f);
+		center.FirePheonix();
+		Assert.Equal(2, Phoenixes);
+	}
+
+	[Fact]
+	public void ShootEFiresNothingAtAChargeOfHalfOrMore()
+	{
+		shootE cast = hand.AddComponent<shootE>();
+		cast.rocket = rocket;
+		cast.animatedHands = hands;
+		cast.chargeTime = 0.5f;
+		Host.Run(1);
+		Click();
+		Assert.Equal(0, Fireballs);
+	}
+}

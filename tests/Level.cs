@@ -28,6 +28,25 @@ public abstract class Level
 		return go;
 	}
 
+	/// <summary>The Player with gameOver, its hidden signs and its arms, as a level holds it.</summary>
+	protected static gameOver Player()
+	{
+		gameOver level = Make("Player").AddComponent<gameOver>();
+		level.gameOverObject = Shown(false, level.gameObject);
+		level.victory = Shown(false, level.gameObject);
+		level.credits = Shown(false, level.gameObject);
+		level.gauntletNarms = Make(default, default, level.gameObject);
+		return level;
+	}
+
+	/// <summary>A child object with a renderer, shown or hidden.</summary>
+	protected static GameObject Shown(bool shown, GameObject parent = null)
+	{
+		GameObject go = Make(default, default, parent);
+		go.AddComponent<Renderer>().enabled = shown;
+		return go;
+	}
+
 	/// <summary>An object kept out of the scene for Instantiate.</summary>
 	protected static GameObject Prefab(string tag = "Untagged")
 	{

@@ -65,7 +65,6 @@ namespace UnityEngine
 		public bool Play() { return Play(""); }
 		public bool Play(string animation) { playing = animation; return true; }
 		public void CrossFade(string animation) { playing = animation; }
-		public bool isPlaying { get { return playing != null; } }
 		public bool IsPlaying(string name) { return playing == name; }
 
 		internal override Component Clone()

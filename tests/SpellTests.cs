@@ -18,15 +18,32 @@ public class SpellTests : Level
 	}
 
 	static int Fireballs { get { return Count("projectileFire(Clone)"); } }
-	static int Phoenixes { get { return Count("projectilePheonix(Clone)"); } }
 
-	[Fact]
-	public void ShootCastsAFireballOnAClickAndThePhoenixOnATwoSecondHold()
+	shoot ClickCaster()
 	{
 		shoot cast = hand.AddComponent<shoot>();
 		cast.rocket = rocket;
 		cast.pheonix = pheonix;
 		cast.animatedHands = hands;
+		return cast;
+	}
+
+	/// <summary>A shootE hand with the charge the level gives it, a second into play.</summary>
+	shootE ReleaseCaster(float chargeTime)
+	{
+		shootE cast = hand.AddComponent<shootE>();
+		cast.rocket = rocket;
+		cast.animatedHands = hands;
+		cast.chargeTime = chargeTime;
+		Host.Run(1);
+		return cast;
+	}
+	static int Phoenixes { get { return Count("projectilePheonix(Clone)"); } }
+
+	[Fact]
+	public void ShootCastsAFireballOnAClickAndThePhoenixOnATwoSecondHold()
+	{
+		ClickCaster();
 		Host.Run(3);
 		Click();
 		Assert.Equal(1, Fireballs);
@@ -71,20 +88,14 @@ public class SpellTests : Level
 	[Fact]
 	public void FireRateHoldsBetweenCasts()
 	{
-		shoot click = hand.AddComponent<shoot>();
-		click.rocket = rocket;
-		click.animatedHands = hands;
+		shoot click = ClickCaster();
 		Host.Run(1);
 		Click();
 		Click();
 		Assert.Equal(1, Fireballs);
 		Object.Destroy(click);
 
-		shootE release = hand.AddComponent<shootE>();
-		release.rocket = rocket;
-		release.animatedHands = hands;
-		release.chargeTime = 0;
-		Host.Run(1);
+		shootE release = ReleaseCaster(0);
 		Click();
 		Input.PressButton("Button A");
 		Host.Step(0.02f);
@@ -112,11 +123,7 @@ public class SpellTests : Level
 	[Fact]
 	public void ShootEFiresNothingAtAChargeOfHalfOrMore()
 	{
-		shootE cast = hand.AddComponent<shootE>();
-		cast.rocket = rocket;
-		cast.animatedHands = hands;
-		cast.chargeTime = 0.5f;
-		Host.Run(1);
+		ReleaseCaster(0.5f);
 		Click();
 		Assert.Equal(0, Fireballs);
 	}

@@ -110,9 +110,10 @@ namespace UnityEngine
 		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier)
 		{
 			Vector3 away = transform.position - explosionPosition;
-			if (away.magnitude > explosionRadius) return;
+			float distance = away.magnitude;
+			if (distance > explosionRadius) return;
 			away.y += upwardsModifier;
-			velocity += away.normalized * explosionForce * (1 - (transform.position - explosionPosition).magnitude / explosionRadius);
+			velocity += away.normalized * explosionForce * (1 - distance / explosionRadius);
 		}
 	}
 

@@ -44,7 +44,6 @@ public class enemy : MonoBehaviour {
 		// bossTrigger is static and shared by every enemy, so each one starting resets it to
 		// false.
 		bossTrigger = false;
-		isDemoLastEnemy = false;
 	}
 	
 	void Update () {

@@ -70,7 +70,6 @@ public class enemyBossDragon : MonoBehaviour {
 		}
 		isTimeToGo = true;
 		bossTrigger = false;
-		isDemoLastEnemy = false;
 	}
 	
 	void FixedUpdate(){

@@ -95,7 +95,7 @@ public class enemyBossWorm : MonoBehaviour
 		if (numberTimesHeadHit == 2) 
 			if(isFirstAttacker && !vanishFirstWormOnce && !towerHealth.towerDestroyed ) 
 				StartCoroutine (vanishFirstWorm ());
-			else if(!appearCOnce)			
+			else if(!appearCOnce && !vanishFirstWormOnce)			
 				StartCoroutine (AppearC ());
 		
 		// With the tower destroyed, the third hit never starts Death and no victory is reported.

@@ -19,8 +19,8 @@ public class fadeIn : MonoBehaviour
     }
     public virtual void Update()
     {
-        // At the default 0.1 per frame, myAlpha reaches 1 after ten frames.
-        myAlpha = myAlpha + this.fadeFactor;
+        // At the default 0.1 per frame, myAlpha reaches 1 after ten frames and stays there.
+        myAlpha = Mathf.Min(myAlpha + this.fadeFactor, 1);
         Color color = this.GetComponent<Renderer>().material.color;
         color.a = myAlpha;
         this.GetComponent<Renderer>().material.color = color;

@@ -38,17 +38,15 @@ public virtual void OnTriggerEnter(Collider other)//function to sense if player 
 
 
 /// <summary>
-/// Adds scaleRate to every axis each call, not scaled by deltaTime, so growth speed depends on
-/// frame rate.
+/// Adds scaleRate per second to every axis, scaled by the frame's time.
 /// </summary>
 public virtual void ApplyScaleRate()//method to increase or decrease size of object depending on certain parameters.
     {
-        transform.localScale = transform.localScale + Vector3.one * scaleRate;//scales up or down
+        transform.localScale = transform.localScale + Vector3.one * scaleRate * Time.deltaTime;//scales up or down
     }//funct here
 
     /// <summary>
-    /// Flips the sign only past the bounds, so the scale overshoots by up to one step: at rate 1 it
-    /// jumps from below 3 to about 4 before shrinking.
+    /// Flips the sign only past the bounds, so the scale overshoots by up to one frame's step.
     /// </summary>
     public virtual void main()
     {

@@ -11,7 +11,7 @@ public class shootC : MonoBehaviour {
 
     private float nextFire;
 
-    public int chargeDamage;
+    public float chargeDamage;
 
     public float chargeRate;
 
@@ -25,8 +25,7 @@ public class shootC : MonoBehaviour {
     }//sets values here.
 
 	/// <summary>
-	/// Button down starts a charge and zeroes speed, and release zeroes it again, so projectiles
-	/// spawned here get zero velocity unless speed is changed elsewhere.
+	/// Button down starts a charge; release casts a projectile at speed and resets the charge.
 	/// </summary>
 	public virtual void Update () {//updates the value of vars at interval depending on what is called.
 
@@ -34,11 +33,10 @@ public class shootC : MonoBehaviour {
         {
             charging =1;
             chargeDamage = 0;
-            speed = 0;
         }//sets to charge active means "come to dad" beam is active
 
         if(charging == 1)
-        chargeDamage = (int)(chargeDamage + (chargeRate * Time.deltaTime));//with beam aspects of "come to dad" spell.
+        chargeDamage = chargeDamage + (chargeRate * Time.deltaTime);//with beam aspects of "come to dad" spell.
 
         if(Input.GetMouseButtonUp(0))//then after charged up..
         {
@@ -53,7 +51,6 @@ public class shootC : MonoBehaviour {
             Debug.Log("Fired, Charge Reset!");
             chargeDamage = 0;
             charging = 0;
-            speed = 0;
         }
     }
 

@@ -35,15 +35,14 @@ public class shootD : MonoBehaviour {
         speed = 10f;
         fireRate = 0.5f;
         ainimationSpeed = 4f;
-        chargeTime = 1;
+        chargeTime = 0;
 
     }//constructor parameters here.
 
     public virtual void Update()//on update using a mouse press makes a fireball.
     {
 
-        // chargeTime starts at 1 and only resets after a shot, so the first press already counts
-        // from 1 second.
+        // chargeTime starts at 0 and only resets after a shot.
         if ( isCharging == true )
         chargeTime += 1 * Time.deltaTime;
 

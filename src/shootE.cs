@@ -17,7 +17,7 @@ public class shootE : MonoBehaviour
 	
 	
 	public GameObject animatedHands;
-	public float chargeTime=1;
+	public float chargeTime=0;
 	public bool isCharging = false;
 	
 	void Update() 

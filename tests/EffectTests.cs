@@ -28,6 +28,8 @@ public class EffectTests : Level
 		ghost.AddComponent<fadeIn>();
 		Host.Run(0.1f);
 		Assert.Equal(new Color(1, 0, 0, 0.5f), ghost.GetComponent<Renderer>().material.color);
+		Host.Run(0.2f);
+		Assert.Equal(new Color(1, 0, 0, 1), ghost.GetComponent<Renderer>().material.color);
 	}
 
 	[Fact]
@@ -35,16 +37,19 @@ public class EffectTests : Level
 	{
 		scaleUpDown pulse = Make().AddComponent<scaleUpDown>();
 		pulse.transform.localScale = Vector3.one * 3;
-		pulse.scaleRate = 0.2f;
 		Host.Run(0.1f);
 		Assert.Equal(3, pulse.transform.localScale.x);
 		Host.Trigger(pulse.gameObject, Make("Player"));
-		var sizes = new float[9];
-		for (int i = 0; i < sizes.Length; i++)
+		float last = 3, min = 3, max = 3;
+		for (int i = 0; i < 75; i++)
 		{
 			Host.Step(0.02f);
-			sizes[i] = (float)System.Math.Round(pulse.transform.localScale.x, 1);
+			float size = pulse.transform.localScale.x;
+			Assert.InRange(size - last, -0.021f, 0.021f);
+			(last, min, max) = (size, System.Math.Min(min, size), System.Math.Max(max, size));
 		}
-		Assert.Equal(new[] { 3.2f, 3.4f, 3.6f, 3.4f, 3.2f, 3f, 2.8f, 3f, 3.2f }, sizes);
+		Assert.InRange(max, 3.5f, 3.53f);
+		Assert.InRange(min, 2.97f, 3f);
+		Assert.True(last > min);
 	}
 }

@@ -90,8 +90,8 @@ public class EnemyTests : Level
 	[Fact]
 	public void TheDemosLastEnemySetsTheBossTrigger()
 	{
-		Host.Run(1.5f);
 		foe.isDemoLastEnemy = true;
+		Host.Run(1.5f);
 		Host.Collide(Make("projectilePheonix"), foe.gameObject);
 		Assert.True(enemy.bossTrigger);
 	}

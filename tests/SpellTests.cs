@@ -28,13 +28,12 @@ public class SpellTests : Level
 		return cast;
 	}
 
-	/// <summary>A shootE hand with the charge the level gives it, a second into play.</summary>
-	shootE ReleaseCaster(float chargeTime)
+	/// <summary>A shootE hand a second into play.</summary>
+	shootE ReleaseCaster()
 	{
 		shootE cast = hand.AddComponent<shootE>();
 		cast.rocket = rocket;
 		cast.animatedHands = hands;
-		cast.chargeTime = chargeTime;
 		Host.Run(1);
 		return cast;
 	}
@@ -66,16 +65,17 @@ public class SpellTests : Level
 		cast.animatedHands = hands;
 		cast.pheonixStatic = Make();
 		cast.pheonixStatic.SetActive(false);
+		Host.Run(1);
+		Click();
+		Assert.Equal((1, 0), (Fireballs, Phoenixes));
+		Host.Run(1);
 		Input.SetMouseButton(true);
-		Host.Run(1.1f);
+		Host.Run(2.1f);
 		Assert.True(cast.pheonixStatic.activeSelf);
 		Input.SetMouseButton(false);
 		Host.Step(0.02f);
-		Assert.Equal((0, 1), (Fireballs, Phoenixes));
-		Assert.False(cast.pheonixStatic.activeSelf);
-		Host.Run(1);
-		Click();
 		Assert.Equal((1, 1), (Fireballs, Phoenixes));
+		Assert.False(cast.pheonixStatic.activeSelf);
 
 		// A release between 0.5 and 2 casts nothing, and the charge keeps building.
 		Host.Run(1);
@@ -95,7 +95,7 @@ public class SpellTests : Level
 		Assert.Equal(1, Fireballs);
 		Object.Destroy(click);
 
-		shootE release = ReleaseCaster(0);
+		shootE release = ReleaseCaster();
 		Click();
 		Input.PressButton("Button A");
 		Host.Step(0.02f);
@@ -123,8 +123,25 @@ public class SpellTests : Level
 	[Fact]
 	public void ShootEFiresNothingAtAChargeOfHalfOrMore()
 	{
-		ReleaseCaster(0.5f);
+		ReleaseCaster().chargeTime = 0.5f;
 		Click();
 		Assert.Equal(0, Fireballs);
+	}
+
+	[Fact]
+	public void ShootCChargesWhileHeldAndCastsAMovingCopyOnRelease()
+	{
+		shootC cast = hand.AddComponent<shootC>();
+		cast.projectile = rocket;
+		Host.Run(1);
+		Input.SetMouseButton(true);
+		Host.Run(1);
+		Assert.InRange(cast.chargeDamage, 0.45f, 0.55f);
+		Input.SetMouseButton(false);
+		Host.Step(0.02f);
+		Assert.Equal(1, Fireballs);
+		Assert.Equal(20, GameObject.FindWithTag("projectileFire").GetComponent<Rigidbody>().velocity.x, 3);
+		Click();
+		Assert.Equal(1, Fireballs);
 	}
 }

@@ -82,7 +82,7 @@ public class WormTests : Level
 		AwaitAttackable();
 		HitHead();
 		Host.Run(4.9f);
-		Assert.True(worm);
+		Assert.True(worm && enemyBossWorm.attackable);
 		Host.Run(0.2f);
 		Assert.False(worm);
 	}

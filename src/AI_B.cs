@@ -19,7 +19,7 @@ public class AI_B : MonoBehaviour {
 	private  CharacterController character;
 	
 	public virtual void  Start (){
-		character=((CharacterController)gameObject.GetComponent(typeof(CharacterController)));
+		character=gameObject.GetComponent<CharacterController>();
 	}
 	
 	/// <summary>

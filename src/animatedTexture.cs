@@ -10,7 +10,7 @@ using Boo.Lang.Runtime;
 public class animatedTexture : MonoBehaviour { 
 	public  int uvAnimationTileX  = 8;
 	public  int uvAnimationTileY  = 1;
-	public  float framesPerSecond  = (float)22.0;
+	public  float framesPerSecond  = 22.0f;
 	
 	public virtual void  Start (){
 		AnimateTexture();

@@ -7,7 +7,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 
 public class animationSpeed : MonoBehaviour { 
-	public  float idleSpeed  = (float)0.5;
+	public  float idleSpeed  = 0.5f;
 	
 	public virtual void  Start (){
 		// Needs a clip named idleMage; 0.5 plays it at half speed.

@@ -9,12 +9,12 @@ using Boo.Lang.Runtime;
 [Serializable]
 
 public class cameraMove : MonoBehaviour {
-	public  float flySpeed  = (float)15;
+	public  float flySpeed  = 15;
 	public  Transform stopPosition;
 	public  bool readyToGo;
 	
 	public  bool timeToStop;
-	public  float timeToEase  = (float)7;
+	public  float timeToEase  = 7;
 	//used in update to determine when to ease that camera in moveTowards;
 	public  float flyingTime;
 	

@@ -8,7 +8,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 
 public class controlBalloon : MonoBehaviour { 
-	public  float thrust  = (float)5;
+	public  float thrust  = 5;
 	public  ParticleEmitter flameThrustParticle;
 	
 	/// <summary>
@@ -17,7 +17,7 @@ public class controlBalloon : MonoBehaviour {
 	/// </summary>
 	public virtual void  FixedUpdate (){
 		if(Input.GetMouseButton(0)){
-			GetComponent<Rigidbody>().AddForce((float)0,(float)5,0 * thrust);
+			GetComponent<Rigidbody>().AddForce(0,5,0 * thrust);
 				}
 		else	
 			flameThrustParticle.emit = false;

@@ -10,7 +10,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 
 public class destroyAftrWait : MonoBehaviour {
-	public  float waitBeforeDestroy  = (float)3;
+	public  float waitBeforeDestroy  = 3;
 	// Use this for initialization
 	public virtual System.Collections.IEnumerator  Start (){
 		// Read once at Start, so later changes to waitBeforeDestroy have no effect.

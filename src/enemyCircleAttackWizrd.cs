@@ -77,7 +77,7 @@ public class enemyCircleAttackWizrd : UnityEngine.MonoBehaviour
 				this.transform.Translate((UnityEngine.Vector3.up * this.riseSpeed) * UnityEngine.Time.deltaTime, UnityEngine.Space.World);
 				this.transform.Rotate((UnityEngine.Vector3.up * this.rotateSpeed1) * UnityEngine.Time.deltaTime, UnityEngine.Space.World);
 			}
-			this.transform.Rotate(((UnityEngine.Vector3.up * this.rotateSpeed2) * (float)this.reverse) * UnityEngine.Time.deltaTime, UnityEngine.Space.World);
+			this.transform.Rotate(((UnityEngine.Vector3.up * this.rotateSpeed2) * this.reverse) * UnityEngine.Time.deltaTime, UnityEngine.Space.World);
 		}
 	}
 

@@ -49,7 +49,7 @@ public class enemyGiantBoss : UnityEngine.MonoBehaviour
 		this.timeToGo = false;
 		// Only the renderers are off, so Update keeps running; timeToGo holds the giant still
 		// until this wait ends.
-		yield return new UnityEngine.WaitForSeconds((float)this.giantWaitTime);
+		yield return new UnityEngine.WaitForSeconds(this.giantWaitTime);
 		this.GetComponent<UnityEngine.AudioSource>().Play();
 		this.timeToGo = true;
 		this.weaponMesh.GetComponent<UnityEngine.Renderer>().enabled = true;
@@ -98,7 +98,7 @@ public class enemyGiantBoss : UnityEngine.MonoBehaviour
 			this.GetComponent<UnityEngine.Rigidbody>().detectCollisions = false;
 			this.GetComponent<UnityEngine.Animation>()["deathCyclops"].speed = this.deathAnimSpeed;
 			this.GetComponent<UnityEngine.Animation>().CrossFade("deathCyclops");
-			yield return new UnityEngine.WaitForSeconds((float)8);
+			yield return new UnityEngine.WaitForSeconds(8);
 			this.GetComponent<UnityEngine.AudioSource>().Stop();
 			// broadcastDefeatToThis must be assigned whenever isFinalBoss is set.
 			if (this.isFinalBoss)

@@ -79,7 +79,7 @@ public class shootE : MonoBehaviour
 	
 	public void playMagicCastAnim ()
 	{
-		(animatedHands.GetComponent("Animation") as Animation)["fire"].speed = animationSpeed;
+		animatedHands.GetComponent<Animation>()["fire"].speed = animationSpeed;
 		animatedHands.GetComponent<Animation>().Play ("fire");
 		animatedHands.GetComponent<Animation>().CrossFade("idle");
 	}

@@ -14,9 +14,8 @@ public class bossWormHeadHealth : MonoBehaviour {
 	}
 	
 	public virtual void  OnTriggerEnter ( Collider other  ){
-		bool aTroo  = true;
 		// Hits are ignored unless enemyBossWorm.attackable is true.
-		if(enemyBossWorm.attackable == aTroo)
+		if(enemyBossWorm.attackable)
 			if(other.gameObject.tag == "projectileFire"){
 				wormHit = true;
 	    		// Reaches DamageWorm on wormParent and all its children; wormHit is never cleared

@@ -47,8 +47,6 @@ public IEnumerator Start()
 public void Update()
 {
 
-	bool boolVals = true;
-	
 	if(isGrpRiseTime)
 	{
 		
@@ -57,7 +55,7 @@ public void Update()
 		if(!doneOnce) 
 			StartCoroutine(checkStopTime());
 		
-		if(isRising == boolVals) 
+		if(isRising) 
 		{
 			transform.Translate(Vector3.up * riseSpeed * Time.deltaTime,Space.World);
 			transform.Rotate(Vector3.up * rotateSpeed1 * Time.deltaTime, Space.World);

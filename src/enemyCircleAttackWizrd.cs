@@ -50,7 +50,6 @@ public class enemyCircleAttackWizrd : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool expectedRising = true;
 		// The direction is read every frame, so a change by the boss wizard takes effect on the
 		// next frame.
 		if (enemyBossWizard.reverseCircle)
@@ -71,7 +70,7 @@ public class enemyCircleAttackWizrd : UnityEngine.MonoBehaviour
 			}
 			// While rising, the net spin is rotateSpeed1 + reverse * rotateSpeed2 degrees per
 			// second. With the defaults (5, -1, 5) that is 0 during the rise and -5 afterwards.
-			if (this.isRising == expectedRising)
+			if (this.isRising)
 			{
 				// With the defaults, the ring rises about 5 * 10 = 50 units in total.
 				this.transform.Translate((UnityEngine.Vector3.up * this.riseSpeed) * UnityEngine.Time.deltaTime, UnityEngine.Space.World);

@@ -118,7 +118,7 @@ static class Program
 					continue;
 				}
 				float distance = (e.transform.position - player.transform.position).magnitude;
-				if (e.isTimeToGo && !gameOver.gn && frame % 50 == 0)
+				if (e.isTimeToGo && !gameOver.isGameOver && frame % 50 == 0)
 					Console.WriteLine("{0,5:F2} s  the {1} closes in, {2:F1} m away", Time.time, e.name, distance);
 				if (distance < 1.5f && contacts.Add((e.gameObject, player)))
 				{
@@ -126,7 +126,7 @@ static class Program
 					Console.WriteLine("{0,5:F2} s  the {1} reaches the player and attacks", Time.time, e.name);
 				}
 			}
-			if (gameOver.gn && !over)
+			if (gameOver.isGameOver && !over)
 			{
 				over = true;
 				Console.WriteLine("{0,5:F2} s  game over: the sign shows ({1}), the arms are gone ({2})", Time.time,

@@ -51,7 +51,7 @@ public class enemy : MonoBehaviour {
 		Transform target = GameObject.FindWithTag ("Player").transform;
 		
 		transform.LookAt (target);
-		if (!isDead && isTimeToGo && !gameOver.gn) {
+		if (!isDead && isTimeToGo && !gameOver.isGameOver) {
 			transform.Translate (Vector3.forward * mySpeed * Time.deltaTime);
 		if (isHoriz && !isDemoLastEnemy) {
 				transform.Translate (Vector3.right * horizSpeed * Time.deltaTime);

@@ -100,7 +100,7 @@ public class enemyBossDragon : MonoBehaviour {
 		}
 		// Once stopped, approach movement ends; only the escape block below moves the dragon after
 		// that.
-		if (!isDead && isTimeToGo && !gameOver.gn && !dragonStopped ) {
+		if (!isDead && isTimeToGo && !gameOver.isGameOver && !dragonStopped ) {
 			transform.Translate (Vector3.forward * mySpeed * Time.deltaTime);
 			if (isHoriz && !isDemoLastEnemy) {
 				transform.Translate (Vector3.right * horizSpeed * Time.deltaTime);

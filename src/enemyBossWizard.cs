@@ -44,7 +44,7 @@ public class enemyBossWizard : MonoBehaviour {
 		Instantiate(wizardPrefab, position2.transform.position, position1.transform.rotation);
 		yield return new WaitForSeconds(5);
 		// Victory is only signalled if the game is not over at the end of the last wave.
-		if (!gameOver.gn) {
+		if (!gameOver.isGameOver) {
 			GetComponent<AudioSource>().Play();
 			BroadcastMessage ("finalBossDefeated");
 			yield return new WaitForSeconds (6);

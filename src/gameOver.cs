@@ -12,11 +12,11 @@ public class gameOver : MonoBehaviour
 	public GameObject victory;
 	public GameObject credits;
 	[NonSerialized]
-	public static bool gn;
+	public static bool isGameOver;
 	public GameObject gauntletNarms;
 	public virtual void  Start()
 	{
-		gn = false;
+		isGameOver = false;
 	}
 	public virtual void  OnCollisionEnter( Collision collision)
 	{
@@ -25,7 +25,7 @@ public class gameOver : MonoBehaviour
 	}
 	public virtual IEnumerator restartGame()
 	{
-		gn = true;
+		isGameOver = true;
 		gauntletNarms.active = false;
 		gameOverObject.GetComponent<Renderer>().enabled = true;
 		// Unparenting the sign keeps it in place instead of moving with its parent.

@@ -20,7 +20,7 @@ public class towerHealth : MonoBehaviour {
 			GetComponent<AudioSource>().Play();
 			// Every script under the player object with a restartGame method is called.
 			playerHealthObject.BroadcastMessage("restartGame");
-			gameOver.gn = true;
+			gameOver.isGameOver = true;
 		}
 	}
 	public GameObject playerHealthObject;

@@ -81,7 +81,7 @@ public class EnemyTests : Level
 	public void StandsStillWhileTheGameIsOver()
 	{
 		Host.Run(1.5f);
-		gameOver.gn = true;
+		gameOver.isGameOver = true;
 		float z = foe.transform.position.z;
 		Host.Run(1);
 		Assert.Equal(z, foe.transform.position.z);

@@ -85,7 +85,7 @@ public class GiantTests : Level
 		Host.Run(3);
 		WalkToWaypoint();
 		Host.Trigger(tower, giant.weaponMesh);
-		Assert.True(towerHealth.towerDestroyed && gameOver.gn);
+		Assert.True(towerHealth.towerDestroyed && gameOver.isGameOver);
 		Assert.True(tower.GetComponent<AudioSource>().isPlaying);
 		Assert.True(level.gameOverObject.GetComponent<Renderer>().enabled);
 		Assert.False(level.gauntletNarms.activeSelf);

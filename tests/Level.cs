@@ -9,7 +9,7 @@ public abstract class Level
 	protected Level()
 	{
 		Host.Reset();
-		gameOver.gn = false;
+		gameOver.isGameOver = false;
 		towerHealth.towerDestroyed = false;
 		enemy.bossTrigger = false;
 		enemyBossWorm.attackable = false;

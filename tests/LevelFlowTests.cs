@@ -15,7 +15,7 @@ public class LevelFlowTests : Level
 		Application.loadedLevel = 3;
 		Host.Step(0.02f);
 		Host.Collide(level.gameObject, Make("Enemy"));
-		Assert.True(gameOver.gn && SignShown(level.gameOverObject));
+		Assert.True(gameOver.isGameOver && SignShown(level.gameOverObject));
 		Assert.False(level.gauntletNarms.activeSelf);
 		Host.Run(4.9f);
 		Assert.Equal(0, Application.levelLoads);

@@ -92,7 +92,7 @@ public class WizardTests : Level
 	public void WithTheGameOverTheEndSignalsNoVictory()
 	{
 		Host.Run(17);
-		gameOver.gn = true;
+		gameOver.isGameOver = true;
 		Host.Run(8);
 		Assert.False(boss.GetComponent<AudioSource>().isPlaying || level.credits.GetComponent<Renderer>().enabled);
 		Assert.True(ring.enemymesh1);

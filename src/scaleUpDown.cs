@@ -48,7 +48,7 @@ public virtual void ApplyScaleRate()//method to increase or decrease size of obj
     /// <summary>
     /// Flips the sign only past the bounds, so the scale overshoots by up to one frame's step.
     /// </summary>
-    public virtual void main()
+    public virtual void pulse()
     {
         if(transform.localScale.x < minScale)//if below minScale, minScale = 3
                     {
@@ -59,12 +59,12 @@ public virtual void ApplyScaleRate()//method to increase or decrease size of obj
 
     ApplyScaleRate();//applies to scaleRate method
 
-    }//end of main method
+    }//end of pulse method
 
     public virtual void Update()
     {
         if(hitPlayer)
-        main();
+        pulse();
     }
 
     public virtual void Main()

@@ -32,8 +32,8 @@ public class projectileMove : MonoBehaviour
 
         // Searches by tag every frame; if no object is tagged Player the result is null and the
         // next line throws.
-        GameObject FindPlayer = GameObject.FindWithTag("Player");//finds player
-        transform.LookAt(FindPlayer.transform);//looks at player
+        GameObject player = GameObject.FindWithTag("Player");//finds player
+        transform.LookAt(player.transform);//looks at player
         }//Update method ends here.
 
     public virtual void Main()

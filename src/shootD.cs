@@ -67,7 +67,6 @@ public class shootD : MonoBehaviour {
                 FireRocket();
                 isCharging = false;
                 chargeTime = 0;
-                isCharging = false;
             }
 
         // Nested in the release block, so the repeated button check is always true here; a rocket
@@ -80,7 +79,6 @@ public class shootD : MonoBehaviour {
        
             isCharging = false;
             chargeTime = 0;
-            isCharging = false;
        
         }
         }

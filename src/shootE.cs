@@ -44,7 +44,6 @@ public class shootE : MonoBehaviour
 		FireRocket();
 			isCharging = false;
 			chargeTime = 0;
-			isCharging = false;
 		}
 	}
 	 
